@@ -185,8 +185,8 @@ namespace CreateFileC3D
                     List<string> ProjectNumbers = new List<string>();
 
                     // LINQ to XML matches names case-sensitively, so only elements named exactly
-                    // County are read.
-                    var counties = doc.Descendants("County");
+                    // county, as in the remarks above, are read.
+                    var counties = doc.Descendants("county");
                     foreach (XElement countyNumbers in counties)
                     {
                         ProjectNumbers.Add(countyNumbers.Value);
