@@ -296,13 +296,13 @@ namespace CreateFileC3D
                         case "comboBoxProject":
                             ComboBox cboProject = (ComboBox)(frmControl);
                             string prjlist = string.Empty;
-                            // Duplicates are found by a substring test on the list built so far.
-                            // Any item already contained in it is skipped, and each kept item gets
-                            // a leading separator.
+                            // Duplicates are found by matching whole items in the list built so
+                            // far. Any item already in it is skipped, and each kept item gets a
+                            // leading separator.
                             foreach (string item in cboProject.Items)
                             {
                                 // Remove any duplicates, then append the listitem.
-                                if (!prjlist.Contains(item))
+                                if (!(prjlist + "|").Contains("|" + item + "|"))
                                 {
                                     prjlist = prjlist + "|" + item;
                                 }
@@ -400,9 +400,6 @@ namespace CreateFileC3D
                         if (CopyFile(frmCaller.seedFilename, frmCaller.outputFilename))
                         {
 
-                            frmCaller.IncrementSequenceNumber();
-
-
                             // The second argument false opens the drawing for editing. The code
                             // below relies on this drawing now being the active document, since it
                             // uses CivilApplication.ActiveDocument and MdiActiveDocument for it.
@@ -462,7 +459,7 @@ namespace CreateFileC3D
                                                 {
                                                     // Each failing command is swallowed so that the
                                                     // remaining actions still run.
-                                                    Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.Command(acadAction);
+                                                    Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.SendStringToExecute(acadAction + "\n", true, false, false);
                                                 }
                                                 catch { }
                                             }
@@ -520,6 +517,7 @@ namespace CreateFileC3D
                 // If the key is missing, rkFolders is null and this throws. The catch turns that
                 // into an empty string.
                 string xmlConfigFile = (string)rkFolders.GetValue("RoamableRootFolder");
+                rkFolders.Close();
                 // The registry value is joined without a separator, so it must already end with a
                 // backslash.
                 xmlConfigFile = xmlConfigFile + @"Project Management\ShortcutFolders.xml";

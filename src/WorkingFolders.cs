@@ -38,8 +38,8 @@ namespace CreateFileC3D
             }
             catch (Exception Ex)
             {
-                System.Windows.Forms.MessageBox.Show("Error in ProjectId Read routine\r\n File: " + fname + "\r\n" + Ex.InnerException.Message.ToString(),"Error");
-                Debug.WriteLine("Error in ProjectId Read routine\r\n File: "  + fname + "\r\n" + Ex.InnerException.ToString());
+                System.Windows.Forms.MessageBox.Show("Error in ProjectId Read routine\r\n File: " + fname + "\r\n" + (Ex.InnerException ?? Ex).Message.ToString(),"Error");
+                Debug.WriteLine("Error in ProjectId Read routine\r\n File: "  + fname + "\r\n" + (Ex.InnerException ?? Ex).ToString());
             }
             finally
             {
@@ -60,14 +60,14 @@ namespace CreateFileC3D
             //Only one shortcutFolder is selected in the ShortcutFolders.xml and that is the current Data Shortcut Project.
 
             char[] brackets = { '[', ']' };
-            foreach (WorkingFoldersWorkingFolder workingFolder in this.workingFolderField)
+            foreach (WorkingFoldersWorkingFolder workingFolder in this.workingFolderField ?? new WorkingFoldersWorkingFolder[0])
             {
 #if DEBUG
                 Debug.WriteLine("workingFolder (" + workingFolder.current.ToString() + ") " + workingFolder.path.ToString());
 #endif
                 if (workingFolder.current.Equals(Convert.ToSByte(-1)))
                 {
-                    foreach (WorkingFoldersWorkingFolderShortcutFolder shortcutFolder in workingFolder.ShortcutFolder)
+                    foreach (WorkingFoldersWorkingFolderShortcutFolder shortcutFolder in workingFolder.ShortcutFolder ?? new WorkingFoldersWorkingFolderShortcutFolder[0])
                     {
 #if DEBUG
                         Debug.WriteLine("shortcutFolder (" + shortcutFolder.current.ToString() + ") " + shortcutFolder.path);

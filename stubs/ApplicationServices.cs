@@ -1,9 +1,8 @@
-// Stand-in for the CAD host's API (Autodesk.AutoCAD.ApplicationServices, EditorInput): only what the
+// Stand-in for the CAD host's API (Autodesk.AutoCAD.ApplicationServices): only what the
 // plug-in calls. A drawing here is its file name and its Civil settings; no drawing is read or drawn.
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Autodesk.AutoCAD.EditorInput;
 using Autodesk.Civil.ApplicationServices;
 
 namespace Autodesk.AutoCAD.ApplicationServices
@@ -47,7 +46,11 @@ namespace Autodesk.AutoCAD.ApplicationServices
         /// <summary>The drawing's full path.</summary>
         public string Name { get; }
 
-        public Editor Editor { get; } = new Editor();
+        /// <summary>No CAD command processor runs here: the command line's input is written to the console.</summary>
+        public void SendStringToExecute(string command, bool activate, bool wrapUpInactiveDoc, bool echoCommand)
+        {
+            Console.Write(command);
+        }
 
         internal CivilDocument CivilDocument { get; } = new CivilDocument();
 
@@ -71,20 +74,5 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
     public static class Application
     {
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
-    }
-}
-
-namespace Autodesk.AutoCAD.EditorInput
-{
-    public class Editor
-    {
-        /// <summary>No CAD command processor runs here: each command is written to the console.</summary>
-        public void Command(params object[] parameter)
-        {
-            foreach (object command in parameter)
-            {
-                Console.WriteLine(command);
-            }
-        }
     }
 }

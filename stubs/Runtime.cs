@@ -38,3 +38,8 @@ namespace Autodesk.AutoCAD.Geometry
 {
     internal static class NamespaceMarker { }
 }
+
+namespace Autodesk.AutoCAD.EditorInput
+{
+    internal static class NamespaceMarker { }
+}

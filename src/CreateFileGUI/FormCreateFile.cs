@@ -55,14 +55,11 @@ namespace CreateFileGUI
         }
 
         /// <summary>
-        /// Moves the sequence number on to the next number whose output file does not exist yet.
+        /// Moves the sequence number on by one, up to its maximum.
         /// </summary>
         public void IncrementSequenceNumber()
         {
-            while (File.Exists(textBoxOutputFile.Text) && numericUpDownSequence.Value < numericUpDownSequence.Maximum)
-            {
-                numericUpDownSequence.Value++;
-            }
+            numericUpDownSequence.Value = Math.Min(numericUpDownSequence.Value + 1, numericUpDownSequence.Maximum);
         }
 
         XElement SelectedFileType()

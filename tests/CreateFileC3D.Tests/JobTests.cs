@@ -144,7 +144,6 @@ namespace CreateFileC3D.Tests
         public void CreateAndOpen_MakesTheFileFromItsSeedOpensAndSetsItUp()
         {
             WriteProjectCounty("77");
-            File.WriteAllText(Path.Combine(project, "PLANRD02.dwg"), string.Empty);
             DateTime started = DateTime.Now.AddSeconds(-1);
             FormCreateFile form = OpenDialog();
             Get<ComboBox>(form, "comboBoxFileGroup").SelectedItem = "Sheets";
@@ -157,7 +156,16 @@ namespace CreateFileC3D.Tests
             Assert.Equal(made, Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Name);
             Assert.Equal("FL83-EF", CivilApplication.ActiveDocument.Settings.DrawingSettings.UnitZoneSettings.CoordinateSystemCode);
             Assert.Equal("ZOOM E" + Environment.NewLine, console.ToString());
-            Assert.Equal(Path.Combine(project, "PLANRD03.dwg"), Get<TextBox>(form, "textBoxOutputFile").Text);
+            Assert.Equal(Path.Combine(project, "PLANRD02.dwg"), Get<TextBox>(form, "textBoxOutputFile").Text);
+        }
+
+        [Fact]
+        public void GetActiveProject_CurrentWorkingFolderWithoutShortcutFolders_FindsNone()
+        {
+            string file = Path.Combine(root, "Project Management", "ShortcutFolders.xml");
+            File.WriteAllText(file, "<WorkingFolders><WorkingFolder path=\"/w\" current=\"-1\" /></WorkingFolders>");
+
+            Assert.Null(WorkingFolders.Read(file).GetActiveProject());
         }
 
         [Fact]
