@@ -182,20 +182,20 @@ namespace CreateFileC3D
                 {
                     XElement doc = XElement.Load(ProjectIDXML);
                     doc.Elements();
-                    List<string> ProjectNumbers = new List<string>();
+                    List<string> CountyNumbers = new List<string>();
 
                     // LINQ to XML matches names case-sensitively, so only elements named exactly
                     // county, as in the remarks above, are read.
                     var counties = doc.Descendants("county");
-                    foreach (XElement countyNumbers in counties)
+                    foreach (XElement county in counties)
                     {
-                        ProjectNumbers.Add(countyNumbers.Value);
+                        CountyNumbers.Add(county.Value);
                     }
-                    if (ProjectNumbers.Count > 0)
+                    if (CountyNumbers.Count > 0)
                     {
                         // Only the first county found is used. An exception from the lookup lands
                         // in the catch below and yields an empty string.
-                        return Counties.GetCountyByNumber(ProjectNumbers[0]).Name;
+                        return Counties.GetCountyByNumber(CountyNumbers[0]).Name;
                     }
                     else
                     {
