@@ -17,7 +17,6 @@ using PELTELIN.CADD.Common;
 
 using Application = Autodesk.AutoCAD.ApplicationServices.Application;
 using Document = Autodesk.AutoCAD.ApplicationServices.Document;
-using Document2 = Autodesk.AutoCAD.ApplicationServices.Document;
 
 using CreateFileGUI;
 
@@ -181,7 +180,6 @@ namespace CreateFileC3D
                 try
                 {
                     XElement doc = XElement.Load(ProjectIDXML);
-                    doc.Elements();
                     List<string> CountyNumbers = new List<string>();
 
                     // LINQ to XML matches names case-sensitively, so only elements named exactly
@@ -242,7 +240,6 @@ namespace CreateFileC3D
                 // Overwrite is true because the caller has already confirmed any replacement. Copy
                 // exceptions propagate to the handler's catch.
                 System.IO.File.Copy(seedfilename, outfilename, true);
-                System.IO.File.GetAttributes(outfilename);
                 FileInfo outputFile = new FileInfo(outfilename);
                 // File.Copy carries over the seed's attributes, so a read-only seed would
                 // otherwise give a read-only drawing.
@@ -418,7 +415,7 @@ namespace CreateFileC3D
                                     // other text leaves the drawing's coordinate system as the
                                     // seed had it. A failure shows a message and still goes on to
                                     // the actions.
-                                    if (csStr.ToLower().EndsWith("nf", StringComparison.OrdinalIgnoreCase))
+                                    if (csStr.EndsWith("nf", StringComparison.OrdinalIgnoreCase))
                                     {
                                         c3dActiveDoc.Settings.DrawingSettings.UnitZoneSettings.CoordinateSystemCode = "FL83-NF";
                                     }
@@ -451,7 +448,7 @@ namespace CreateFileC3D
                                         string cmdLine = acadAction.ToLower();
                                         // These two commands are compared in lower case and never
                                         // sent to the editor.
-                                        if ((cmdLine.ToLower() != "mdl l plotscale") && (cmdLine.ToLower() != "plotscale set"))
+                                        if ((cmdLine != "mdl l plotscale") && (cmdLine != "plotscale set"))
                                         {
                                             if (!string.IsNullOrEmpty(acadAction))
                                             {
@@ -510,7 +507,7 @@ namespace CreateFileC3D
             Debug.WriteLine("Get project folder from Registry");
             try
             {
-                WorkingFolders oWorkFolders = new WorkingFolders();
+                WorkingFolders oWorkFolders;
                 // Get current project folder from Data Shortcuts
                 string DSPath = Properties.Settings.Default.DSShortcutRegistryPath;
                 RegistryKey rkFolders = Registry.CurrentUser.OpenSubKey(DSPath);

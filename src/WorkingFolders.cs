@@ -38,7 +38,7 @@ namespace CreateFileC3D
             }
             catch (Exception Ex)
             {
-                System.Windows.Forms.MessageBox.Show("Error in ProjectId Read routine\r\n File: " + fname + "\r\n" + (Ex.InnerException ?? Ex).Message.ToString(),"Error");
+                System.Windows.Forms.MessageBox.Show("Error in ProjectId Read routine\r\n File: " + fname + "\r\n" + (Ex.InnerException ?? Ex).Message,"Error");
                 Debug.WriteLine("Error in ProjectId Read routine\r\n File: "  + fname + "\r\n" + (Ex.InnerException ?? Ex).ToString());
             }
             finally
@@ -65,14 +65,14 @@ namespace CreateFileC3D
 #if DEBUG
                 Debug.WriteLine("workingFolder (" + workingFolder.current.ToString() + ") " + workingFolder.path.ToString());
 #endif
-                if (workingFolder.current.Equals(Convert.ToSByte(-1)))
+                if (workingFolder.current == -1)
                 {
                     foreach (WorkingFoldersWorkingFolderShortcutFolder shortcutFolder in workingFolder.ShortcutFolder ?? new WorkingFoldersWorkingFolderShortcutFolder[0])
                     {
 #if DEBUG
                         Debug.WriteLine("shortcutFolder (" + shortcutFolder.current.ToString() + ") " + shortcutFolder.path);
     #endif
-                        if (shortcutFolder.current.Equals(Convert.ToSByte(-1)))
+                        if (shortcutFolder.current == -1)
                         {
                             Debug.WriteLine("Returning the current project path: " + shortcutFolder.path);
                             return shortcutFolder.path;
